@@ -34,11 +34,11 @@ namespace Calculate.UI
         /// Any text float.Parse rejects becomes 0, per the calculator's rule that unreadable input
         /// counts as zero.
         /// </summary>
-        private float stringToFloat(string p)
+        private float stringToFloat(string text)
         {
             try
             {
-                return float.Parse(p);
+                return float.Parse(text);
             }
             catch
             {
